@@ -1,0 +1,200 @@
+using System.IO;
+
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
+
+namespace SOLRETIA
+{
+    /// <summary>
+    /// Replays input as a bit mask per frame, keeping the previous frame's mask so that edges can
+    /// be found.
+    /// </summary>
+    public class ReplayReader
+    {
+        string filename;
+
+        public int x;
+        public int y;
+        int mask;
+        int prev_mask;
+
+        StreamReader sr;
+
+        public ReplayReader()
+        {
+
+        }
+
+        public void Update()
+        {
+        }
+
+        /// <summary>
+        /// A replay counts as running only while a reader is open.
+        /// </summary>
+        public bool running
+        {
+            get
+            {
+                return sr != null;
+            }
+        }
+
+        /// <summary>
+        /// Bit values are ESCAPE 1, I 2, UP 4, DOWN 8, LEFT 16, RIGHT 32, ENTER 64, RCLICK 128,
+        /// LCLICK 256. For example, mask 320 means ENTER plus LCLICK.
+        /// </summary>
+        public bool ESCAPE
+        {
+            get { return ( mask & 1 ) > 0; }
+        }
+
+        public bool I
+        {
+            get
+            {
+                return ( mask & 2 ) > 0;
+            }
+        }
+
+        public bool UP
+        {
+            get { return ( mask & 4 ) > 0; }
+        }
+
+        public bool DOWN
+        {
+            get { return ( mask & 8 ) > 0; }
+        }
+
+        public bool LEFT
+        {
+            get { return ( mask & 16 ) > 0; }
+        }
+
+        public bool RIGHT
+        {
+            get { return ( mask & 32 ) > 0; }
+        }
+
+        public bool ENTER
+        {
+            get { return ( mask & 64 ) > 0; }
+        }
+
+        public bool LCLICK
+        {
+            get { return ( mask & 256 ) > 0; }
+        }
+
+        public bool RCLICK
+        {
+            get { return ( mask & 128 ) > 0; }
+        }
+
+        public bool P_ESCAPE
+        {
+            get { return ( prev_mask & 1 ) > 0; }
+        }
+
+        public bool P_I
+        {
+            get
+            {
+                return ( prev_mask & 2 ) > 0;
+            }
+        }
+
+        public bool P_UP
+        {
+            get { return ( prev_mask & 4 ) > 0; }
+        }
+
+        public bool P_DOWN
+        {
+            get { return ( prev_mask & 8 ) > 0; }
+        }
+
+        public bool P_LEFT
+        {
+            get { return ( prev_mask & 16 ) > 0; }
+        }
+
+        public bool P_RIGHT
+        {
+            get { return ( prev_mask & 32 ) > 0; }
+        }
+
+        public bool P_ENTER
+        {
+            get { return ( prev_mask & 64 ) > 0; }
+        }
+
+        public bool P_LCLICK
+        {
+            get { return ( prev_mask & 256 ) > 0; }
+        }
+
+        public bool P_RCLICK
+        {
+            get { return ( prev_mask & 128 ) > 0; }
+        }
+
+        public bool right_clicked_once
+        {
+            get
+            {
+                return ( RCLICK && !P_RCLICK );
+            }
+        }
+
+        /// <summary>
+        /// True on the frame the left button goes from held to released, that is on release rather
+        /// than on press.
+        /// </summary>
+        public bool left_clicked_once
+        {
+            get
+            {
+                return ( !LCLICK && P_LCLICK );
+            }
+        }
+
+        /// <summary>
+        /// True only after the button has been held across two frames in a row.
+        /// </summary>
+        public bool left_mouse_down
+        {
+            get
+            {
+                return ( LCLICK && P_LCLICK );
+            }
+        }
+
+        /// <summary>
+        /// A key counts as pressed once when it is down now but was up in the previous frame. Keys
+        /// with no bit always give false.
+        /// </summary>
+        public bool pressed_once( Keys key )
+        {
+            switch ( key )
+            {
+                case Keys.I:
+                    return ( I && !P_I );
+                case Keys.Enter:
+                    return ( ENTER && !P_ENTER );
+                case Keys.Escape:
+                    return ( ESCAPE && !P_ESCAPE );
+                case Keys.Up:
+                    return ( UP && !P_UP );
+                case Keys.Down:
+                    return ( DOWN && !P_DOWN );
+                case Keys.Left:
+                    return ( LEFT && !P_LEFT );
+                case Keys.Right:
+                    return ( RIGHT && !P_RIGHT );
+                default: return false;
+            }
+        }
+    }
+}
