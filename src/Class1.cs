@@ -17,7 +17,7 @@ namespace SOLRETIA
             msdn_ftp_upload(the_file);
         }
 
-        private void msdn_ftp_upload(string filename)
+        internal void msdn_ftp_upload(string filename)
         {
             // Get the object used to communicate with the server.
             FtpWebRequest request = (FtpWebRequest)WebRequest.Create("ftp://uploads.example/html/demo/" + filename);

@@ -8,7 +8,7 @@ namespace SOLRETIA
         /// Ends 1000 after fire_at; for example, fire_at 500 ends at 1500.
         /// </summary>
         public ClearAll(ulong fire_at)
-            : base(fire_at, fire_at + 1000, Cue.CueType.ClearAll, 1)
+            : base(fire_at, fire_at + 1000, CueType.ClearAll, 1)
         {
 
         }
@@ -19,7 +19,7 @@ namespace SOLRETIA
         public bool stopped_music = false;
 
         public StopMusic(ulong fire_at)
-            : base(fire_at, fire_at + 1000, Cue.CueType.StopMusic, 1)
+            : base(fire_at, fire_at + 1000, CueType.StopMusic, 1)
         {
 
         }

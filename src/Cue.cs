@@ -11,6 +11,62 @@ namespace SOLRETIA
 	#region Cue classes
 
 	/// <summary>
+	/// Something that happens in a cut scene: it comes at fire_at and goes at remove_at, in
+	/// milliseconds from the start of the scene (remove_at 0 means it stays to the end).
+	/// </summary>
+	public class Cue
+	{
+		public ulong fire_at;
+		public ulong remove_at;
+		public CueType type;
+		public int draw_order;
+
+		/// <summary>
+		/// Default constructor, ONLY needed for xml deserialization. Don't use this otherwise
+		/// </summary>
+		public Cue() { }
+
+		public Cue(ulong fire_at, ulong remove_at, CueType type, int draw_order = 0)
+		{
+			this.fire_at = fire_at;
+			this.remove_at = remove_at;
+			this.type = type;
+			this.draw_order = draw_order;
+		}
+
+		public virtual void Update(long milliseconds) { }
+
+		public virtual void Draw(SpriteBatch spriteBatch) { }
+	}
+
+	/// <summary>
+	/// Moves the comic's view region from one panel to the next between fire_at and remove_at.
+	/// </summary>
+	public class Transition : Cue
+	{
+		public Rectangle from;
+		public Rectangle to;
+
+		public Transition(ulong fire_at, ulong remove_at, Rectangle from, Rectangle to) : base(fire_at, remove_at, CueType.Transition)
+		{
+			this.from = from;
+			this.to = to;
+		}
+
+		/// <summary>
+		/// The region at the given time, eased at both ends when smooth_step is set, else linear.
+		/// </summary>
+		public Rectangle region(long milliseconds, bool smooth_step)
+		{
+			float amount = MathHelper.Clamp((milliseconds - (long)fire_at) / (float)(remove_at - fire_at), 0f, 1f);
+			if (smooth_step)
+				amount = MathHelper.SmoothStep(0f, 1f, amount);
+			return new Rectangle((int)MathHelper.Lerp(from.X, to.X, amount), (int)MathHelper.Lerp(from.Y, to.Y, amount),
+				(int)MathHelper.Lerp(from.Width, to.Width, amount), (int)MathHelper.Lerp(from.Height, to.Height, amount));
+		}
+	}
+
+	/// <summary>
 	/// Removes a graphic from the currently displayed list
 	/// </summary>
 	public class RemoveGraphic : Cue

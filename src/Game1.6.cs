@@ -433,7 +433,7 @@ namespace SOLRETIA
 
 
 
-        private void DefineJoshSylanoCutScenes()
+        private void DefineJoshKoenCutScenes()
         {
 
             // Leads to game_over_state rather than gameplay_state because this scene runs into the
@@ -478,7 +478,7 @@ namespace SOLRETIA
             gc.add_cue(new Text(1000, 2100, "Wilson!"));
             gc.add_cue(new Text(2100, 3800, "I don't like you!"));
             // The speaker is shown until 3800, the end of the last of the three subtitles.
-            gc.add_cue(new CharWrapper(0, 3800, josh_sylano));
+            gc.add_cue(new CharWrapper(0, 3800, josh_koen));
 
             gc.CloseUp(cs);
 
@@ -491,7 +491,7 @@ namespace SOLRETIA
             gc.add_cue(new Sound(0, "joshkoen_hello_d"));
             gc.add_cue(new Text(0, 1600, "Stop rock farming, "));
             gc.add_cue(new Text(1600, 4900, "it is seriously stupid."));
-            gc.add_cue(new CharWrapper(0, 4900, josh_sylano));
+            gc.add_cue(new CharWrapper(0, 4900, josh_koen));
 
             gc.CloseUp(cs);
 
@@ -505,7 +505,7 @@ namespace SOLRETIA
 
             gc.add_cue(new Sound(0, "joshkoen_hello_f"));
             gc.add_cue(new Text(0, 2600, "No it's not."));
-            gc.add_cue(new CharWrapper(0, 2600, josh_sylano));
+            gc.add_cue(new CharWrapper(0, 2600, josh_koen));
 
             gc.CloseUp(cs);
 

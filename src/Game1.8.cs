@@ -210,7 +210,7 @@ namespace SOLRETIA
 
             // The fade starts in its own group after the last line, so EndCue comes after the fade
             // and not during speech.
-            gc.add_cue(new StartFadeOut());
+            gc.add_cue(new StartFadeOut(0));
             gc.CloseUp(cs);
 
             gc.add_cue(new EndCue());
@@ -328,7 +328,7 @@ namespace SOLRETIA
             gc.add_cue(new Text(1100, 2500, "I will be behind the sofa."));
             gc.CloseUp(cs);
 
-            gc.add_cue(new StartFadeOut());
+            gc.add_cue(new StartFadeOut(0));
             gc.CloseUp(cs);
 
             gc.add_cue(new EndCue());

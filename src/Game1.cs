@@ -56,7 +56,6 @@ namespace SOLRETIA
         public static Room gaddafi_bathroom;
         public static Room gaddafi_bedroom;
         public static Room gaddafi_livingroom;
-        public static Room tripoli_night;
         public static Room tripoli_day;
         public static Room newspaper;
         public static Room hotel;
@@ -108,7 +107,6 @@ namespace SOLRETIA
         CustomHS toggle_monitor_hs;
         CustomHS get_tape_hs;
         CustomHS get_wig_hs;
-        ExitHS leave_hotel_hs;
         RoomChangeHS leave_bathroom_hs;
         RoomChangeHS enter_hotel_hs;
         RoomChangeHS leave_wilson_palace;
@@ -129,8 +127,6 @@ namespace SOLRETIA
         public static MenuState menu_state;
         public static AboutState about_state;
         public static CutSceneState cutscene_state;
-        public static GamePlayState gameplay_state;
-        public static ChatState chat_state;
         public static InventoryState inventory_state;
         public static StartPromptState start_prompt_state;
         public static ControlState control_state;
@@ -193,10 +189,6 @@ namespace SOLRETIA
         CutScene auspres_ally;
         DialogueOptions auspres_chat1;
         DialogueOptions auspres_chat2;
-        CutScene rebel_hello;
-        CutScene rebel_join;
-        CutScene rebel_no_gaddafi;
-        DialogueOptions rebel_chat;
         DialogueOptions jontree_chat;
         CutScene jontree_hello;
         CutScene jontree_palace;

@@ -24,7 +24,7 @@ namespace SOLRETIA
         private Texture2D selector_image;
         IAsyncResult result;
         ContentManager Content;
-        Cue menu_music;
+        Microsoft.Xna.Framework.Audio.Cue menu_music;
 
         GameObject column;
         MenuSmoke smoke;

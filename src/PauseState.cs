@@ -22,7 +22,7 @@ namespace SOLRETIA
     private Texture2D resume;
     private IAsyncResult result;
     private ContentManager Content;
-    private Cue menu_music;
+    private Microsoft.Xna.Framework.Audio.Cue menu_music;
     private GameObject column;
     private GameObject background;
 

@@ -25,8 +25,35 @@ namespace SOLRETIA
 
         }
 
+        /// <summary>
+        /// Reads the next "x y mask" line of Globals.replay_file, opened on first use. At the end
+        /// of the file the replay stops and the mask stays empty.
+        /// </summary>
         public void Update()
         {
+            if ( filename == null )
+            {
+                filename = Globals.replay_file;
+                sr = new StreamReader( filename );
+            }
+
+            prev_mask = mask;
+            mask = 0;
+            if ( sr == null )
+                return;
+
+            string line = sr.ReadLine();
+            if ( line == null )
+            {
+                sr.Close();
+                sr = null;
+                return;
+            }
+
+            string[] values = line.Split( ' ', System.StringSplitOptions.RemoveEmptyEntries );
+            x = int.Parse( values[ 0 ] );
+            y = int.Parse( values[ 1 ] );
+            mask = int.Parse( values[ 2 ] );
         }
 
         /// <summary>
