@@ -114,7 +114,7 @@ FACES = [
     ("WilsonTelephone", "120x120", "abcdefghi"),
 ]
 BEN_FACES = "Faces//BenFaces//{} 75x165"
-BEN_FACE_NAMES = ["a_i", "c_d_g_k_n_r_s_th_y_z", "e", "f_v", "l_th", "m_b_p", "o", "q_w", "u", "ch_j_sh"]
+BEN_FACE_NAMES = ["a_i", "e", "long_pause", "luh", "m_b_p", "o", "r_oo", "t_s", "th", "v_f"]
 
 
 def colour(name):
