@@ -30,6 +30,7 @@ namespace SOLRETIA
 
         public void Enter()
         {
+            drawn_once = false;
         }
 
         public void Exit()

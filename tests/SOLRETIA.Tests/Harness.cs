@@ -176,6 +176,26 @@ namespace SOLRETIA.Tests
             return Process.Start("sh", new[] { "-c", "for i in $(seq 100); do id=$(" + find + "); if [ -n \"$id\" ]; then sleep 0.5; exec xdotool key --window $id --delay 100 " + key + "; fi; sleep 0.1; done; exit 1" });
         }
 
+        /// <summary>
+        /// A new session's state: story flags off, the trial on, an empty inventory, the grab
+        /// cursor, and the rooms LoadContent makes built anew.
+        /// </summary>
+        public static void fresh()
+        {
+            foreach (FieldInfo flag in typeof(Globals).GetFields(BindingFlags.Public | BindingFlags.Static))
+                if (flag.FieldType == typeof(bool) && flag.Name != "InReplayMode")
+                    flag.SetValue(null, false);
+            Microsoft.Xna.Framework.GamerServices.Guide.SimulateTrialMode = true;
+            Game1.gaddafi_bathroom = new Room(Room.ID.gaddafi_toilet);
+            Game1.bar = new Room(Room.ID.bar);
+            Game1.wilson_bedroom = new Room(Room.ID.wilson_bedroom);
+            Globals.inventory = new Inventory();
+            Controls.cursor.item = null;
+            Controls.cursor.cursor_type = Cursor.Type.grab;
+            IsolatedStorageCleaner.clear();
+            Game1.current_state = Game1.gameplay_state;
+        }
+
         public static bool exiting()
         {
             return (bool)typeof(Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
