@@ -85,9 +85,10 @@ namespace SOLRETIA
                     ended = true;
                 else if (cue is ClearAll && !((ClearAll)cue).cleared)
                 {
-                    // A comic shows nothing without a panel, so it stays for the panels to come.
+                    // Clears what came before it; what comes with it stays, and so does a comic,
+                    // which shows nothing without a panel, for the panels to come.
                     ((ClearAll)cue).cleared = true;
-                    cs.currently_displayed.RemoveAll(c => c != cue && !(c is Comic));
+                    cs.currently_displayed.RemoveAll(c => c.fire_at < cue.fire_at && !(c is Comic));
                 }
                 else if (cue is StopMusic && !((StopMusic)cue).stopped_music)
                 {
