@@ -145,12 +145,13 @@ namespace SOLRETIA.Tests
         }
 
         /// <summary>
-        /// A pad button of the stand-in's virtual controller, down for one frame (the stand-in lets
-        /// it go at the end of the frame).
+        /// A pad button of the stand-in's virtual controller, up for a frame, then down for one (the
+        /// stand-in lets it go at the end of that frame).
         /// </summary>
         public static void pad_press(Buttons button)
         {
             int id = button == Buttons.A ? 0 : button == Buttons.B ? 1 : button == Buttons.X ? 2 : button == Buttons.Y ? 3 : 6;
+            frame(0);
             SDL_JoystickSetVirtualButton(pad, id, 1);
             SDL_JoystickUpdate();
             frame(0);
