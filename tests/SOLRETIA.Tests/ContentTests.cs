@@ -29,7 +29,7 @@ namespace SOLRETIA.Tests
                 {
                     Globals.current_room = Game1.gaddafi_bathroom;
                     Game1.cutscene_state.Enter((CutScene)field.GetValue(field.IsStatic ? null : game));
-                    play_scene();
+                    play_scene(100);
                 }
             });
         }

@@ -158,12 +158,13 @@ namespace SOLRETIA.Tests
         }
 
         /// <summary>
-        /// Plays the current cut scene to its end with 50 ms frames; fails if it does not end.
+        /// Plays the current cut scene to its end with frames of the given length; fails if it does
+        /// not end within 400 seconds.
         /// </summary>
-        public static void play_scene(int max_seconds = 400)
+        public static void play_scene(double milliseconds = 50)
         {
-            for (int i = 0; i < max_seconds * 20 && Game1.current_state == Game1.cutscene_state; i++)
-                frame(0, 50);
+            for (int i = 0; i < 400000 / milliseconds && Game1.current_state == Game1.cutscene_state; i++)
+                frame(0, milliseconds);
             Assert.NotSame(Game1.cutscene_state, Game1.current_state);
         }
 
