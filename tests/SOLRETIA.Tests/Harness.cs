@@ -101,6 +101,8 @@ namespace SOLRETIA.Tests
             game = new TestGame();
             replay.WriteLine("640 360 0");
             game.RunOneFrame();
+            // What start-up loaded is kept from here on, as when the first chapter loads.
+            Globals.tm.unload_textures();
             pump();
             pad = SDL_JoystickOpen(0);
         }
