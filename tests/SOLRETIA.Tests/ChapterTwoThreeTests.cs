@@ -130,7 +130,7 @@ namespace SOLRETIA.Tests
                     answer.WaitForExit();
                 }
                 Assert.True(exiting());
-                typeof(Microsoft.Xna.Framework.Game).GetField("_shouldExit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(game, false);
+                not_exiting();
             });
         }
     }

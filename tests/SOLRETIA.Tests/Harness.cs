@@ -200,9 +200,18 @@ namespace SOLRETIA.Tests
             Game1.current_state = Game1.gameplay_state;
         }
 
+        static readonly FieldInfo should_exit = typeof(Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>Whether the game has been asked to exit.</summary>
         public static bool exiting()
         {
-            return (bool)typeof(Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+            return (bool)should_exit.GetValue(game);
+        }
+
+        /// <summary>Takes an exit request back, so the run's one game goes on for the other tests.</summary>
+        public static void not_exiting()
+        {
+            should_exit.SetValue(game, false);
         }
     }
 

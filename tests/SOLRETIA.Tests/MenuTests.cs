@@ -1,5 +1,4 @@
 using System.IO.IsolatedStorage;
-using System.Reflection;
 using Microsoft.Xna.Framework.GamerServices;
 using SOLRETIA;
 using Xunit;
@@ -9,11 +8,6 @@ namespace SOLRETIA.Tests
 {
     public class MenuTests
     {
-        static void not_exiting(TestGame game)
-        {
-            typeof(Microsoft.Xna.Framework.Game).GetField("_shouldExit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, false);
-        }
-
         [Fact]
         public void main_menu_opens_controls_shows_the_purchase_box_in_the_trial_and_exits()
         {
@@ -39,7 +33,7 @@ namespace SOLRETIA.Tests
                 press(DOWN);                                    // Exit
                 press(ENTER);
                 Assert.True(exiting());
-                not_exiting(game);
+                not_exiting();
             });
         }
 
