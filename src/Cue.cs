@@ -104,6 +104,7 @@ namespace SOLRETIA
 						if (g.texture_name.EndsWith(graphic_name))
 						{
 							cs.currently_displayed.Remove(g);
+							removed_graphic = true;
 							// Returning right after Remove keeps the loop from running on over the
 							// shifted list.
 							return;
@@ -1014,9 +1015,10 @@ namespace SOLRETIA
 
 			word = word.ToLower();
 
-			int i = 1;
+			int i = 0;
 			foreach (char c in word)
 			{
+				i++;
 				if (c == 'a' || c == 'e' || c == 'i' || c == 'o' || c == 'u' || c == 'y')
 				{
 					if (last_syllable) continue;
@@ -1024,6 +1026,7 @@ namespace SOLRETIA
 					last_syllable = true;
 					l.Add(c.ToString());
 				}
+				else last_syllable = false;
 			}
 
 			return l;
@@ -1050,10 +1053,10 @@ namespace SOLRETIA
 			// dropped, so it stays on screen until the cue itself is removed.
 			milliseconds -= (long)fire_at;
 			if (timeline.Count == 1) return;
-			for (int i = 0; i < timeline.Count; i++)
+			for (int i = 0; i < timeline.Count - 1; i++)
 			{
 				Graphic g = timeline[i];
-				if (milliseconds <= (long)g.remove_at) return; else timeline.Remove(g);
+				if (milliseconds <= (long)g.remove_at) return; else timeline.RemoveAt(i--);
 			}
 		}
 
@@ -1100,6 +1103,7 @@ namespace SOLRETIA
 		int frame_num = 1;
 
 		Rectangle position;
+		string sheetname;
 
 		Texture2D sheet;
 
@@ -1110,6 +1114,7 @@ namespace SOLRETIA
 			this.bound = bound;
 			current_bound = bound;
 			this.frame_rate = frame_rate;
+			this.sheetname = sheetname;
 
 			this.position = new Rectangle(position.X, position.Y, bound.Width, bound.Height);
 		}
@@ -1120,7 +1125,7 @@ namespace SOLRETIA
 
 			float sec = milliseconds / 1000f;
 			// Frame = elapsed seconds × frame_rate, clamped to 1..975. For example, 2500 ms after
-			// fire_at at rate 24 gives frame 60, drawn from "Sheets//viss0060".
+			// fire_at at rate 24 gives frame 60, drawn from the sheet name followed by "0060".
 			frame_num = (int)(sec * (float)frame_rate);
 
 			if (frame_num < 1)
@@ -1135,7 +1140,7 @@ namespace SOLRETIA
 
 		public override void Draw(SpriteBatch spriteBatch)
 		{
-			spriteBatch.Draw(Globals.tm.find_texture("Sheets//viss" + frame_num.ToString("0000")), position, Color.White);
+			spriteBatch.Draw(Globals.tm.find_texture(sheetname + frame_num.ToString("0000")), position, Color.White);
 		}
 	}
 

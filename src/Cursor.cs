@@ -104,9 +104,9 @@ namespace SOLRETIA
 			this.grab = tm.find_texture("grab");
 			this.talk = tm.find_texture("talk");
 			
-			// Starts at go size, with its top-left at the screen centre (640, 360).
-			this.position.Width = this.go.Width;
-			this.position.Height = this.go.Height;
+			// Starts at grab size, the default type, with its top-left at the screen centre (640, 360).
+			this.position.Width = this.grab.Width;
+			this.position.Height = this.grab.Height;
             this.position.X = 1280 / 2;
             this.position.Y = 720 / 2;
 		}

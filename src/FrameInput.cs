@@ -34,6 +34,7 @@ namespace SOLRETIA
 
         public FrameInput()
         {
+            filename = get_untaken_name();
         }
 
         /// <summary>
@@ -68,7 +69,7 @@ namespace SOLRETIA
 
             if (uploader == null)
             {
-                return;
+                // No upload runs: this frame is recorded below.
             }
             else if (uploader.boolean_semaphore == true)
             {
@@ -98,7 +99,7 @@ namespace SOLRETIA
                 }
             }
 
-            foreach (int increment in Enum.GetValues(typeof(int))) 
+            foreach (int increment in new int[] { escape, i, up, down, left, right, enter })
             {
                 // An input counts only on the frame it goes from up to down. The loop stops at the
                 // first match.
@@ -110,7 +111,7 @@ namespace SOLRETIA
                 }
             }
 
-            foreach (int increment in Enum.GetValues(typeof(int)))
+            foreach (int increment in new int[] { right_click, left_click })
             {
                 if (ControlStates.pressed(ControlStates.mouse_state, increment)
                     && !ControlStates.pressed(ControlStates.previous_mouse_state, increment))
@@ -136,7 +137,6 @@ namespace SOLRETIA
                 return;
             }
 
-            filename = get_untaken_name();
             uploader = new FTPUpload(filename);
             thread = new Thread(uploader.upload_thread_startup);
             thread.Start();

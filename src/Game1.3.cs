@@ -341,13 +341,13 @@ namespace SOLRETIA
             if (Globals.current_room.level == SaveGameData.Level.GaddafiLibya)
                 return;
 
-            IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication();
             // The level is copied from the current room just before serializing, so the file
             // always records the level the player is in at the moment of saving.
             save_game.level = Globals.current_room.level;
 
             // FileMode.Create truncates an existing save, so each call replaces the whole file
             // with one serialized SaveGameData; there is only ever one save slot.
+            using (IsolatedStorageFile isf = IsolatedStorageFile.GetUserStoreForApplication())
             using (Stream stream = isf.OpenFile("savegame.xml", FileMode.Create))
             {
                 XmlSerializer x = new XmlSerializer(typeof(SaveGameData));

@@ -176,7 +176,7 @@ namespace SOLRETIA
             gc.CloseUp(cs);
 
             gc.add_cue(new Sound(0, "moussa_bust_h"));
-            gc.add_cue(new Text(0, 0, "Yes Sir!"));
+            gc.add_cue(new Text(0, 1000, "Yes Sir!"));
             gc.CloseUp(cs);
 
             // The door swap happens in one group. The closed door is removed, the smashed door

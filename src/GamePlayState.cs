@@ -72,12 +72,12 @@ namespace SOLRETIA
             if ( Controls.clicked_once() || Controls.pressed_once( Buttons.A ) )
             {
                 Globals.clear_text();
-                // Only the first active, overlapping hotspot that matches the cursor type acts.
+                // Only the first active hotspot under the cursor that matches the cursor type acts.
                 // Each branch breaks, so one click never fires two hotspots.
                 for ( int i = 0; i < Globals.current_room.hotspots.Count; i++ )
                 {
                     HotSpot hs = Globals.current_room.hotspots[ i ];
-                    if ( Controls.cursor.position.Intersects( hs.region ) && hs.active )
+                    if ( hs.region.Contains( Controls.cursor.position.X, Controls.cursor.position.Y ) && hs.active )
                     {
                         if ( hs.type == HotSpot.Type.text && Controls.cursor.cursor_type == Cursor.Type.look )
                         {

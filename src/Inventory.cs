@@ -321,7 +321,8 @@ namespace SOLRETIA
 
             //protect the last case
             //diff of 1 allowed
-            if ( selected_item_index < items.Count )
+            //a crafting-row selection keeps its item, since the index is then a crafting index
+            if ( selected_item_index < items.Count && items.Contains( selected_item ) )
                 selected_item = items[ selected_item_index ];
         }
 

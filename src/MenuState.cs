@@ -61,10 +61,10 @@ namespace SOLRETIA
 
             try
             {
-                // Resume the cue that Exit paused, otherwise restart it once it stops, so the
-                // music repeats while the menu is shown.
+                // Resume the cue that Exit paused, otherwise play a new one once it stops (a stopped
+                // cue cannot play again), so the music repeats while the menu is shown.
                 if (menu_music.IsPaused) menu_music.Resume();
-                else if (!menu_music.IsPlaying) menu_music.Play();
+                else if (!menu_music.IsPlaying) (menu_music = Globals.soundBank.GetCue("menu_music")).Play();
             
             
             }
@@ -159,7 +159,7 @@ namespace SOLRETIA
 
         public void Enter()
         {
-            IsolatedStorageFile isolated_file = IsolatedStorageFile.GetUserStoreForApplication();
+            using (IsolatedStorageFile isolated_file = IsolatedStorageFile.GetUserStoreForApplication())
             // Resume is offered only when a save exists and the game is not a trial.
             if (isolated_file.FileExists("savegame.xml") && !Guide.IsTrialMode)
             {

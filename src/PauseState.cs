@@ -100,7 +100,9 @@ namespace SOLRETIA
     {
       // Room music is paused, not stopped, so Exit can resume it where it left off.
       Globals.PauseMusic();
-      this.menu_music = Globals.soundBank.GetCue("menu_music");
+      // The cue that Exit paused is resumed; a new one is taken only when there is none to resume.
+      if (!this.menu_music.IsPaused)
+        this.menu_music = Globals.soundBank.GetCue("menu_music");
       if (this.menu_music.IsPaused)
         this.menu_music.Resume();
       else

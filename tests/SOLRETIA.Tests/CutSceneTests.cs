@@ -1,5 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
 using SOLRETIA;
 using Xunit;
 using static SOLRETIA.Tests.Harness;
@@ -80,6 +83,45 @@ namespace SOLRETIA.Tests
                 Assert.Contains("Characters//uspres_base", graphics);
                 Assert.DoesNotContain("Faces//USPresFaces//a", graphics);
                 Assert.Contains(scene.currently_displayed, c => c is Animation);
+
+                // A RemoveGraphic cue stays on for a second, but takes only one graphic away.
+                CutScene twice = new CutScene(Game1.gameplay_state, cs =>
+                {
+                    cs.add_cue(new Graphic(0, 0, "Faces//USPresFaces//a", 1, Vector2.Zero));
+                    cs.add_cue(new Graphic(0, 0, "Faces//USPresFaces//a", 1, new Vector2(200, 0)));
+                    cs.add_cue(new RemoveGraphic(0, "USPresFaces//a"));
+                    cs.add_cue(new EndCue(5000));
+                });
+                Game1.cutscene_state.Enter(twice);
+                frames(3);
+                Assert.Single(twice.currently_displayed.OfType<Graphic>());
+            });
+        }
+
+        [Fact]
+        public void a_face_shows_the_frame_of_the_moment_and_a_sheet_draws_its_own_frames()
+        {
+            run(game =>
+            {
+                FaceAnimation face = new FaceAnimation(0, 0, 1, Vector2.Zero, 10);
+                foreach (string mouth in new[] { "a", "b", "c" })
+                    face.add_frame(0, "Faces//USPresFaces//" + mouth);
+                for (int num = 1; num <= 3; num++)
+                    face.add_graphic(num, 100);
+                List<Graphic> timeline = (List<Graphic>)typeof(FaceAnimation).GetField("timeline", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(face);
+                face.Update(250);
+                Assert.Equal("Faces//USPresFaces//c", timeline[0].texture_name);
+                face.Update(1000);
+                Assert.Single(timeline);                          // the last mouth stays
+                Assert.Equal(new[] { "a", "a", "a" }, face.get_syllables("Banana"));
+                Assert.Equal(new[] { "a" }, face.get_syllables("make"));
+
+                AnimationSheet sheet = new AnimationSheet(0, 0, new Rectangle(0, 0, 100, 100), 24, Point.Zero, "Animations//Menu//tripoli_burning", 0);
+                sheet.Update(0);
+                SpriteBatch batch = new SpriteBatch(game.GraphicsDevice);
+                batch.Begin();
+                Assert.Null(Record.Exception(() => sheet.Draw(batch)));
+                batch.End();
             });
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using Microsoft.Xna.Framework.Input;
 using SOLRETIA;
@@ -59,6 +60,36 @@ namespace SOLRETIA.Tests
                 finally
                 {
                     Globals.replay_file = playing;
+                }
+            });
+        }
+
+        [Fact]
+        public void the_recorder_writes_a_replay_line_of_the_frames_new_presses()
+        {
+            run(game =>
+            {
+                string folder = Directory.CreateTempSubdirectory().FullName, working = Environment.CurrentDirectory;
+                KeyboardState keys = ControlStates.keyboard_state, previous_keys = ControlStates.previous_keyboard_state;
+                MouseState mouse = ControlStates.mouse_state, previous_mouse = ControlStates.previous_mouse_state;
+                Environment.CurrentDirectory = folder;
+                try
+                {
+                    FrameInput recorder = new FrameInput();
+                    ControlStates.previous_keyboard_state = new KeyboardState();
+                    ControlStates.keyboard_state = new KeyboardState(Keys.Enter);
+                    ControlStates.previous_mouse_state = new MouseState();
+                    ControlStates.mouse_state = new MouseState(10, 20, 0, ButtonState.Pressed, ButtonState.Released, ButtonState.Released, ButtonState.Released, ButtonState.Released);
+                    recorder.Update();
+                    ControlStates.previous_keyboard_state = ControlStates.keyboard_state;
+                    recorder.Update();
+                    Assert.Equal(new[] { "10 20 320", "10 20 256" }, File.ReadAllLines(Path.Combine(folder, "0.txt")));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = working;
+                    ControlStates.keyboard_state = keys; ControlStates.previous_keyboard_state = previous_keys;
+                    ControlStates.mouse_state = mouse; ControlStates.previous_mouse_state = previous_mouse;
                 }
             });
         }

@@ -1,4 +1,5 @@
 using System.Reflection;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
@@ -40,6 +41,17 @@ namespace SOLRETIA.Tests
                 Assert.Same(Game1.gaddafi_livingroom, Globals.current_room);
                 x = 100; y = 400; frame();
                 Assert.Equal(Cursor.Type.go, Controls.cursor.cursor_type);
+
+                // A click acts on the hotspot under the cursor's point, not on one its picture
+                // overlaps.
+                bool fired = false;
+                Room room = new Room(Room.ID.gaddafi_toilet);
+                room.add_hotspot(new CustomHS(new Rectangle(700, 0, 100, 720), hs => fired = true, Cursor.Type.talk));
+                room.add_hotspot(new TextHS(new Rectangle(0, 0, 700, 720), "A wall."));
+                Globals.current_room = room;
+                click(690, 300);
+                Assert.Equal(Cursor.Type.look, Controls.cursor.cursor_type);
+                Assert.False(fired);
             });
         }
 
@@ -103,8 +115,9 @@ namespace SOLRETIA.Tests
             run(game =>
             {
                 chapter_one(game);
-                foreach (Item.Type type in new[] { Item.Type.makeup_set, Item.Type.rock, Item.Type.key, Item.Type.wig })
-                    Globals.inventory.add_item(new Item(type));
+                Item key = new Item(Item.Type.key);
+                foreach (Item item in new[] { new Item(Item.Type.makeup_set), new Item(Item.Type.rock), key, new Item(Item.Type.wig) })
+                    Globals.inventory.add_item(item);
                 press(I);
                 void right_click(int at_x, int at_y) { x = at_x; y = at_y; frame(); frame(RCLICK); frame(); }
                 for (int i = 0; i < 3; i++)
@@ -113,6 +126,10 @@ namespace SOLRETIA.Tests
                 right_click(360, 510);                            // the key back out
                 right_click(160, 160);                            // the wig in
                 Assert.True(Globals.inventory.contains(Item.Type.hotgirl_custume));
+                right_click(160, 160);                            // the key in, before the costume
+                x = 160; y = 510;
+                pad_press(Buttons.X);                             // and out again with the pad
+                Assert.Equal(150, key.position.Y);
                 press(ESCAPE);
                 Assert.Same(Game1.gameplay_state, Game1.current_state);
             });
