@@ -104,7 +104,7 @@ namespace SOLRETIA
 			this.grab = tm.find_texture("grab");
 			this.talk = tm.find_texture("talk");
 			
-			// Starts at grab size, the default type, with its top-left at the screen centre (640, 360).
+			// Starts at grab size (the default type), top-left at the screen centre (640, 360).
 			this.position.Width = this.grab.Width;
 			this.position.Height = this.grab.Height;
             this.position.X = 1280 / 2;

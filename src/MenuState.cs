@@ -64,7 +64,11 @@ namespace SOLRETIA
                 // Resume the cue that Exit paused, otherwise play a new one once it stops (a stopped
                 // cue cannot play again), so the music repeats while the menu is shown.
                 if (menu_music.IsPaused) menu_music.Resume();
-                else if (!menu_music.IsPlaying) (menu_music = Globals.soundBank.GetCue("menu_music")).Play();
+                else if (!menu_music.IsPlaying)
+                {
+                    menu_music = Globals.soundBank.GetCue("menu_music");
+                    menu_music.Play();
+                }
             
             
             }
