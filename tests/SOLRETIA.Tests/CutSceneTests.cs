@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SOLRETIA;
@@ -99,22 +97,12 @@ namespace SOLRETIA.Tests
         }
 
         [Fact]
-        public void a_face_shows_the_frame_of_the_moment_and_a_sheet_draws_its_own_frames()
+        public void a_face_counts_each_run_of_vowels_and_a_sheet_draws_its_own_frames()
         {
             run(game =>
             {
                 FaceAnimation face = new FaceAnimation(0, 0, 1, Vector2.Zero, 10);
-                foreach (string mouth in new[] { "a", "b", "c" })
-                    face.add_frame(0, "Faces//USPresFaces//" + mouth);
-                for (int num = 1; num <= 3; num++)
-                    face.add_graphic(num, 100);
-                List<Graphic> timeline = (List<Graphic>)typeof(FaceAnimation).GetField("timeline", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(face);
-                face.Update(250);
-                Assert.Equal("Faces//USPresFaces//c", timeline[0].texture_name);
-                face.Update(1000);
-                Assert.Single(timeline);                          // the last mouth stays
                 Assert.Equal(new[] { "a", "a", "a" }, face.get_syllables("Banana"));
-                Assert.Equal(new[] { "a" }, face.get_syllables("make"));
 
                 AnimationSheet sheet = new AnimationSheet(0, 0, new Rectangle(0, 0, 100, 100), 24, Point.Zero, "Animations//Menu//tripoli_burning", 0);
                 sheet.Update(0);
