@@ -31,7 +31,7 @@ namespace SOLRETIA
 
     private void msdn_ftp_upload()
     {
-      new Class1().msdn_ftp_upload(filename);
+      new FTPUploader().msdn_ftp_upload(filename);
     }
   }
 

@@ -4,9 +4,9 @@ using System.Net;
 
 namespace SOLRETIA
 {
-    class Class1
+    class FTPUploader
     {
-        public Class1()
+        public FTPUploader()
         {
         }
 
