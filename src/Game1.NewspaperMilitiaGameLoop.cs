@@ -248,7 +248,7 @@ namespace SOLRETIA
 
         #region Militia
 
-        void DefineMilitaCutScenes()
+        void DefineMilitiaCutScenes()
         {
             militia_chat = new DialogueOptions();
             wilson_sleep = new CutScene(gameplay_state, new CutScene.LoadAction(WilsonSleep), new CutScene.PostAction(WilsonSleep_Post));
@@ -739,7 +739,7 @@ namespace SOLRETIA
             // they would capture null.
             DefineGaddafiCutScenes();
             DefineRebelCutScenes();
-            DefineMilitaCutScenes();
+            DefineMilitiaCutScenes();
             DefineNATOCutScenes();
             DefineBenSeibCutScenes();
             DefineUSPresCutScenes();

@@ -691,7 +691,7 @@ namespace SOLRETIA
             }
             else
             {
-                Globals.set_dispaly_text("It's locked");
+                Globals.set_display_text("It's locked");
                 Globals.soundBank.PlayCue("locked_door");
             }
         }
@@ -703,7 +703,7 @@ namespace SOLRETIA
         {
             if (Controls.cursor.cursor_type == Cursor.Type.go)
             {
-                Globals.set_dispaly_text("It's locked");
+                Globals.set_display_text("It's locked");
                 Globals.soundBank.PlayCue("locked_door");
             }
         }
@@ -716,7 +716,7 @@ namespace SOLRETIA
             if (Controls.cursor.cursor_type == Cursor.Type.item &&
                 Controls.cursor.item.type == Item.Type.video_tape)
             {
-                Globals.set_dispaly_text("You uploaded the video");
+                Globals.set_display_text("You uploaded the video");
                 // Assumes the tape on the cursor is the inventory's current item, because it
                 // removes whatever item is current. Removing the tape also keeps the upload from
                 // happening again.
@@ -735,7 +735,7 @@ namespace SOLRETIA
         {
             if (Globals.passed_gaddafi_test == false)
             {
-                Globals.set_dispaly_text("It's locked");
+                Globals.set_display_text("It's locked");
                 Globals.soundBank.PlayCue("locked_door");
                 return;
             }
@@ -765,7 +765,7 @@ namespace SOLRETIA
             {
                 Globals.got_uniform = true;
                 Game1.gaddafi_bedroom.remove_gameobject("GameObjects//uniform");
-                Globals.set_dispaly_text("You put on Gaddafi's uniform.");
+                Globals.set_display_text("You put on Gaddafi's uniform.");
                 Globals.soundBank.PlayCue("get_uniform");
                 TryMakeGaddafiAppearOne();
                 hs.active = false; // Cannot do this a second time
@@ -795,7 +795,7 @@ namespace SOLRETIA
                 Game1.gaddafi_bathroom.remove_gameobject("GameObjects//tape");
                 Globals.inventory.add_item(new Item(Item.Type.video_tape));
                 Globals.soundBank.PlayCue("yeah");
-                Globals.set_dispaly_text("You got the video tape");
+                Globals.set_display_text("You got the video tape");
                 TryMakeGaddafiAppearOne();
                 hs.active = false; // cannot get it twice!
             }
@@ -810,7 +810,7 @@ namespace SOLRETIA
                     "GameObjects//jk_living_room_key");
                 Globals.inventory.add_item(new Item(Item.Type.key));
                 Globals.soundBank.PlayCue("yeah");
-                Globals.set_dispaly_text("You got the key");
+                Globals.set_display_text("You got the key");
                 hs.active = false; // Cannot do this a second time
             }
         }
@@ -823,7 +823,7 @@ namespace SOLRETIA
                 Game1.tripoli_day.remove_gameobject("GameObjects//rock");
                 Globals.inventory.add_item(new Item(Item.Type.rock));
                 Globals.soundBank.PlayCue("yeah");
-                Globals.set_dispaly_text("You got the rock");
+                Globals.set_display_text("You got the rock");
                 hs.active = false; // Cannot do this a second time
                 TryMakeJTAppear();
             }
@@ -837,7 +837,7 @@ namespace SOLRETIA
                 Game1.wilson_bedroom.remove_gameobject("GameObjects//makeup_set");
                 Globals.inventory.add_item(new Item(Item.Type.makeup_set));
                 Globals.soundBank.PlayCue("yeah");
-                Globals.set_dispaly_text("You got the makeup set");
+                Globals.set_display_text("You got the makeup set");
                 hs.active = false; // Cannot do this a second time
                 TryMakeJTAppear();
             }
@@ -851,7 +851,7 @@ namespace SOLRETIA
                 Game1.wilson_bathroom.remove_gameobject("GameObjects//wig");
                 Globals.inventory.add_item(new Item(Item.Type.wig));
                 Globals.soundBank.PlayCue("yeah");
-                Globals.set_dispaly_text("You got the wig");
+                Globals.set_display_text("You got the wig");
                 hs.active = false; // Cannot do this a second time
                 TryMakeJTAppear();
             }
@@ -865,7 +865,7 @@ namespace SOLRETIA
             if (Globals.called_nato)
                 cutscene_state.Enter(wilson_sleep);
             else
-                Globals.set_dispaly_text("This ain't the time for sleeping!");
+                Globals.set_display_text("This ain't the time for sleeping!");
         }
 
         /// <summary>
@@ -879,7 +879,7 @@ namespace SOLRETIA
             if (Controls.cursor.cursor_type == Cursor.Type.item &&
                     Controls.cursor.item.type == Item.Type.video_tape)
             {
-                Globals.set_dispaly_text("It's not connected to the internet.");
+                Globals.set_display_text("It's not connected to the internet.");
                 return;
             }
 
@@ -920,9 +920,9 @@ namespace SOLRETIA
                 cutscene_state.Enter(nato_hello);
             }
             else if (!Globals.called_nato)
-                Globals.set_dispaly_text("You ain't got no one to call");
+                Globals.set_display_text("You ain't got no one to call");
             else if (Globals.called_nato)
-                Globals.set_dispaly_text("NATO don't want to talk anymore");
+                Globals.set_display_text("NATO don't want to talk anymore");
         }
 
         #endregion

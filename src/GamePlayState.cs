@@ -82,7 +82,7 @@ namespace SOLRETIA
                         if ( hs.type == HotSpot.Type.text && Controls.cursor.cursor_type == Cursor.Type.look )
                         {
                             TextHS te = ( TextHS )hs;
-                            Globals.set_dispaly_text( te.text );
+                            Globals.set_display_text( te.text );
                             break;
                         }
 

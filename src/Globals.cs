@@ -118,7 +118,7 @@ namespace SOLRETIA
       Globals.audioEngine.GetCategory("Music").SetVolume(1f);
     }
 
-    public static void set_dispaly_text(string text)
+    public static void set_display_text(string text)
     {
       Globals.text = Text.WrapText(Fonts.SubtitleFont, text);
       Globals.positions = Text.set_positions(Globals.text, Fonts.SubtitleFont);
