@@ -116,7 +116,7 @@ namespace SOLRETIA
         public override void Draw(SpriteBatch spriteBatch)
         {
             if( visible )
-            spriteBatch.Draw(texture_list[current_frame], new Vector2((float)position.X, (float)position.Y), Color.White);
+            spriteBatch.Draw(texture_list[current_frame], new Vector2(position.X, position.Y), Color.White);
 
         }
 

@@ -1126,7 +1126,7 @@ namespace SOLRETIA
 			float sec = milliseconds / 1000f;
 			// Frame = elapsed seconds × frame_rate, clamped to 1..975. For example, 2500 ms after
 			// fire_at at rate 24 gives frame 60, drawn from the sheet name followed by "0060".
-			frame_num = (int)(sec * (float)frame_rate);
+			frame_num = (int)(sec * frame_rate);
 
 			if (frame_num < 1)
 			{

@@ -21,7 +21,7 @@ namespace SOLRETIA
     {
       // Exact comparison works because Update clamps alpha to exactly 0 or 1. This is also true
       // before any fade runs.
-      if ((double) FadeManager.fade_alpha == 0.0 || (double) FadeManager.fade_alpha == 1.0)
+      if (FadeManager.fade_alpha == 0.0f || FadeManager.fade_alpha == 1f)
         return true;
       return false;
     }
@@ -59,7 +59,7 @@ namespace SOLRETIA
       if (FadeManager.fade_state == FadeManager.FadeState.fade_in)
       {
         FadeManager.fade_alpha = MathHelper.Clamp(FadeManager.fade_alpha - FadeManager.fade_amount, 0.0f, 1f);
-        if ((double) FadeManager.fade_alpha != 0.0)
+        if (FadeManager.fade_alpha != 0.0f)
           return;
         FadeManager.fade_state = FadeManager.FadeState.done;
       }
@@ -68,7 +68,7 @@ namespace SOLRETIA
         if (FadeManager.fade_state != FadeManager.FadeState.fade_out)
           return;
         FadeManager.fade_alpha = MathHelper.Clamp(FadeManager.fade_alpha + FadeManager.fade_amount, 0.0f, 1f);
-        if ((double) FadeManager.fade_alpha != 1.0)
+        if (FadeManager.fade_alpha != 1f)
           return;
         FadeManager.fade_state = FadeManager.FadeState.done;
       }

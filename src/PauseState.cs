@@ -80,7 +80,7 @@ namespace SOLRETIA
           }
           // Shows one Okay button. The callback ends the message box to complete the asynchronous
           // call.
-          this.result = Guide.BeginShowMessageBox("Attention", "Your profile is unable to purchase this game.", (System.Collections.Generic.IEnumerable<string>) this.msgbox_options, 0, MessageBoxIcon.Warning, new AsyncCallback(this.complete_no_purchase), (object) null);
+          this.result = Guide.BeginShowMessageBox("Attention", "Your profile is unable to purchase this game.", this.msgbox_options, 0, MessageBoxIcon.Warning, new AsyncCallback(this.complete_no_purchase), null);
           break;
         case MenuOption.Type.exit:
           this.game.Exit();
