@@ -73,98 +73,98 @@ namespace SOLRETIA
         /// </summary>
         public bool ESCAPE
         {
-            get { return ( mask & 1 ) > 0; }
+            get { return ( mask & FrameInput.escape ) > 0; }
         }
 
         public bool I
         {
             get
             {
-                return ( mask & 2 ) > 0;
+                return ( mask & FrameInput.i ) > 0;
             }
         }
 
         public bool UP
         {
-            get { return ( mask & 4 ) > 0; }
+            get { return ( mask & FrameInput.up ) > 0; }
         }
 
         public bool DOWN
         {
-            get { return ( mask & 8 ) > 0; }
+            get { return ( mask & FrameInput.down ) > 0; }
         }
 
         public bool LEFT
         {
-            get { return ( mask & 16 ) > 0; }
+            get { return ( mask & FrameInput.left ) > 0; }
         }
 
         public bool RIGHT
         {
-            get { return ( mask & 32 ) > 0; }
+            get { return ( mask & FrameInput.right ) > 0; }
         }
 
         public bool ENTER
         {
-            get { return ( mask & 64 ) > 0; }
+            get { return ( mask & FrameInput.enter ) > 0; }
         }
 
         public bool LCLICK
         {
-            get { return ( mask & 256 ) > 0; }
+            get { return ( mask & FrameInput.left_click ) > 0; }
         }
 
         public bool RCLICK
         {
-            get { return ( mask & 128 ) > 0; }
+            get { return ( mask & FrameInput.right_click ) > 0; }
         }
 
         public bool P_ESCAPE
         {
-            get { return ( prev_mask & 1 ) > 0; }
+            get { return ( prev_mask & FrameInput.escape ) > 0; }
         }
 
         public bool P_I
         {
             get
             {
-                return ( prev_mask & 2 ) > 0;
+                return ( prev_mask & FrameInput.i ) > 0;
             }
         }
 
         public bool P_UP
         {
-            get { return ( prev_mask & 4 ) > 0; }
+            get { return ( prev_mask & FrameInput.up ) > 0; }
         }
 
         public bool P_DOWN
         {
-            get { return ( prev_mask & 8 ) > 0; }
+            get { return ( prev_mask & FrameInput.down ) > 0; }
         }
 
         public bool P_LEFT
         {
-            get { return ( prev_mask & 16 ) > 0; }
+            get { return ( prev_mask & FrameInput.left ) > 0; }
         }
 
         public bool P_RIGHT
         {
-            get { return ( prev_mask & 32 ) > 0; }
+            get { return ( prev_mask & FrameInput.right ) > 0; }
         }
 
         public bool P_ENTER
         {
-            get { return ( prev_mask & 64 ) > 0; }
+            get { return ( prev_mask & FrameInput.enter ) > 0; }
         }
 
         public bool P_LCLICK
         {
-            get { return ( prev_mask & 256 ) > 0; }
+            get { return ( prev_mask & FrameInput.left_click ) > 0; }
         }
 
         public bool P_RCLICK
         {
-            get { return ( prev_mask & 128 ) > 0; }
+            get { return ( prev_mask & FrameInput.right_click ) > 0; }
         }
 
         public bool right_clicked_once
