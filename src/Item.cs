@@ -36,48 +36,38 @@ namespace SOLRETIA
         /// </summary>
         private void set_fields( Type type )
         {
-            string value;
-
             switch ( type )
             {
                 case Type.hotgirl_custume:
-                    value = "Items//costume";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//costume" );
                     name = "Hot Girl Costume";
                     break;
                 case Type.makeup_set:
-                    value = "Items//makeup_set";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//makeup_set" );
                     name = "Makeup Set";
                     break;
                 case Type.rock:
-                    value = "Items//inventory_rock";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//inventory_rock" );
                     name = "Libyan Rock";
                     break;
                 case Type.uniform:
-                    value = "Items//uniform";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//uniform" );
                     name = "Muammar Gaddafi's Uniform";
                     break;
                 case Type.video_tape:
-                    value = "Items//video_tape";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//video_tape" );
                     name = "Fish to Human Video Tape";
                     break;
                 case Type.key:
-                    value = "Items//key";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//key" );
                     name = "Key";
                     break;
                 case Type.envelope:
-                    value = "Items//envelope";
-                    texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//envelope" );
                     name = "Green Envelope";
                     break;
                  case Type.wig:
-                    value = "Items//wig_item";
-                     texture = Globals.tm.find_texture( value );
+                    texture = Globals.tm.find_texture( "Items//wig_item" );
                      name = "Wig";
                      break;
             }
