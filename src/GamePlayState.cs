@@ -113,8 +113,8 @@ namespace SOLRETIA
 
                         if ( hs.type == HotSpot.Type.exit && Controls.cursor.cursor_type == Cursor.Type.exit )
                         {
-                            ExitHS exit_scene = ( ExitHS )hs;
-                            Globals.current_room = exit_scene.leads_to;
+                            ExitHS exit_hs = ( ExitHS )hs;
+                            Globals.current_room = exit_hs.leads_to;
                             break;
                         }
 
@@ -132,8 +132,8 @@ namespace SOLRETIA
                         // Custom hotspots act whatever the cursor type is.
                         if ( hs.type == HotSpot.Type.custom )
                         {
-                            CustomHS cs = ( CustomHS )hs;
-                            cs.action( cs );
+                            CustomHS custom_hs = ( CustomHS )hs;
+                            custom_hs.action( custom_hs );
                             break;
                         }
                     }
@@ -180,8 +180,8 @@ namespace SOLRETIA
                 {
                     if ( hs.type == HotSpot.Type.custom )
                     {
-                        CustomHS cs = ( CustomHS )hs;
-                        return cs.cursor_type;
+                        CustomHS custom_hs = ( CustomHS )hs;
+                        return custom_hs.cursor_type;
                     }
 
                     if ( hs.type == HotSpot.Type.dialogue )
