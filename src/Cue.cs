@@ -788,25 +788,26 @@ namespace SOLRETIA
 			character_cues.Clear();
 		}
 
-		public void fill (List<Cue> cdo, List<Cue> aso)
+		public void fill (List<Cue> currently_displayed, List<Cue> still_to_come)
 		{
-			// Cues at time 0 go straight into cdo and all others into aso. add_sound must have run
-			// since construction or the last Clear, because Clear sets sound to null.
-			if (sound.fire_at == 0) cdo.Add(sound); else aso.Add(sound);
+			// Cues at time 0 go straight into currently_displayed and all others into still_to_come.
+			// add_sound must have run since construction or the last Clear, because Clear sets sound
+			// to null.
+			if (sound.fire_at == 0) currently_displayed.Add(sound); else still_to_come.Add(sound);
 
 			foreach (Text t in text_cues)
 			{
-				if (t.fire_at == 0) cdo.Add(t); else aso.Add(t);
+				if (t.fire_at == 0) currently_displayed.Add(t); else still_to_come.Add(t);
 			}
 
 			foreach (Graphic g in graphic_cues)
 			{
-				if (g.fire_at == 0) cdo.Add(g); else aso.Add(g);
+				if (g.fire_at == 0) currently_displayed.Add(g); else still_to_come.Add(g);
 			}
 
 			foreach (CharWrapper c in character_cues)
 			{
-				if (c.fire_at == 0) cdo.Add(c); else aso.Add(c);
+				if (c.fire_at == 0) currently_displayed.Add(c); else still_to_come.Add(c);
 			}
 		}
 	}

@@ -59,19 +59,19 @@ namespace SOLRETIA
             cues.Clear();
         }
 
-        public void fill(List<Cue> cdo, List<Cue> aso)
+        public void fill(List<Cue> currently_displayed, List<Cue> still_to_come)
         {
             // Empties out the child cues into the
             // two lists passed in as parameters
 
             foreach (Cue cue in cues)
             {
-                // These are the shifted times, so only a child at 0 in a group at 0 lands in cdo.
-                // Every other child goes to aso.
+                // These are the shifted times, so only a child at 0 in a group at 0 lands in
+                // currently_displayed. Every other child goes to still_to_come.
                 if (cue.fire_at == 0)
-                    cdo.Add(cue);
+                    currently_displayed.Add(cue);
                 else
-                    aso.Add(cue);
+                    still_to_come.Add(cue);
             }
         }
     }
