@@ -879,7 +879,7 @@ namespace SOLRETIA
 			// At 24 fps one frame is 1000/24 ≈ 41.67 ms, so a hold of 3 frames is 125 ms. The cast
 			// to ulong truncates, so long timelines run up to 1 ms per entry short. A hold that
 			// truncates to 0 would never advance the loops that call this.
-			float time = 1000 / (float)frames_per_second; // time in milliseconds between frames
+			float time = 1000 / frames_per_second; // time in milliseconds between frames
 			float total_frame_time = frame_count * time; // time spent on this frame
 			add_graphic(num, (ulong)total_frame_time);
 		}
