@@ -685,8 +685,7 @@ namespace SOLRETIA
 
             Globals.random = new Random();
 
-            Rectangle game_window_size = new Rectangle(0, 0, 1280, 720);
-            Globals.viewport_rect = game_window_size;
+            Globals.viewport_rect = new Rectangle(0, 0, 1280, 720);
 
 
             // base.Initialize must be called here because it triggers LoadContent, and LoadContent
