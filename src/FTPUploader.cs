@@ -13,8 +13,7 @@ namespace SOLRETIA
 
         public void Update()
         {
-            string the_file = "criteria.png";
-            msdn_ftp_upload(the_file);
+            msdn_ftp_upload("criteria.png");
         }
 
         internal void msdn_ftp_upload(string filename)

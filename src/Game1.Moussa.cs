@@ -157,26 +157,22 @@ namespace SOLRETIA {
             // Each step follows one pattern: a voice clip and its subtitles go into gc with offset
             // 0, then CloseUp ends the step. The same gc is filled again for the next line, so a
             // cue added before a CloseUp belongs to the earlier line.
-            Sound s = new Sound (0, "moussa_what_bad_a");
-            gc.add_cue (s);
+            gc.add_cue (new Sound (0, "moussa_what_bad_a"));
             gc.add_cue (new Text (0, 1300, "What bad?"));
             gc.CloseUp (cs);
 
-            Sound s1 = new Sound (0, "moussa_what_bad_b");
-            gc.add_cue (s1);
+            gc.add_cue (new Sound (0, "moussa_what_bad_b"));
             gc.add_cue (new Text (0, 3500, "The people are not happy with your latest policies."));
             gc.CloseUp (cs);
 
-            Sound s2 = new Sound (0, "moussa_what_bad_c");
-            gc.add_cue (s2);
+            gc.add_cue (new Sound (0, "moussa_what_bad_c"));
             gc.add_cue (new Text (0, 1000, "[DISMISSIVE WILSON NOISE]"));
             // Subtitle windows within one clip share boundaries: this one starts at 1000, where
             // the noise caption ends. There is no gap, so the caption never blanks mid-clip.
             gc.add_cue(new Text(1000, 3200, "What do they know about running a country?")); 
             gc.CloseUp (cs);
 
-            Sound s3 = new Sound (0, "moussa_what_bad_d");
-            gc.add_cue (s3);
+            gc.add_cue (new Sound (0, "moussa_what_bad_d"));
             gc.add_cue (new Text (0, 2800, "Well said supreme leader."));
             // Three captions split one 8700 ms span: 0–2800, 2800–5900, 5900–8700. If one end
             // value is moved, the next start must move with it.
@@ -305,38 +301,32 @@ namespace SOLRETIA {
             f.add_graphic_frames(2,17);
             cs.add_cue (f);
 
-            Sound s = new Sound (0, "moussa_first_a");
-            gc.add_cue (s);
+            gc.add_cue (new Sound (0, "moussa_first_a"));
             gc.add_cue (new Text (0, 1500, "Who is the first opponent?"));
             gc.CloseUp (cs);
 
-            Sound s1 = new Sound (0, "moussa_first_b");
-            gc.add_cue (s1);
+            gc.add_cue (new Sound (0, "moussa_first_b"));
             gc.add_cue (new Text (0, 1600, "Dale Porter."));
             gc.CloseUp (cs);
 
-            Sound s2 = new Sound (0, "moussa_first_c");
-            gc.add_cue (s2);
+            gc.add_cue (new Sound (0, "moussa_first_c"));
             gc.add_cue (new Text (0, 2300, "The name sounds familiar."));
             gc.CloseUp (cs);
 
-            Sound s3 = new Sound (0, "moussa_first_d");
-            gc.add_cue (s3);
+            gc.add_cue (new Sound (0, "moussa_first_d"));
             // This caption and the next split one clip at 3900. The second ends at 7600.
             gc.add_cue(new Text(0, 3900, "Yes he is a famous DJ who collaborated with Reed Calder")); 
             gc.add_cue(new Text(3900, 7600, "on a great video game called Let's Get Fiscal.")); 
             gc.CloseUp (cs);
 
-            Sound s4 = new Sound (0, "moussa_first_e");
-            gc.add_cue (s4);
+            gc.add_cue (new Sound (0, "moussa_first_e"));
             gc.add_cue (new Text (0, 1600, "Ah yes.")); 
             // Three captions tile one clip: 0–1600, 1600–3600, 3600–5500.
             gc.add_cue (new Text (1600, 3600, "Reed Calder."));
             gc.add_cue(new Text(3600, 5500, "I've heard he is a cool guy.")); 
             gc.CloseUp (cs);
 
-            Sound s5 = new Sound (0, "moussa_first_f");
-            gc.add_cue (s5);
+            gc.add_cue (new Sound (0, "moussa_first_f"));
             gc.add_cue(new Text(0, 2800, "A very cool guy.")); 
             gc.CloseUp (cs);
 
@@ -397,18 +387,15 @@ namespace SOLRETIA {
             f.add_graphic_frames(2,159);
             cs.add_cue (f);
 
-            Sound s = new Sound (0, "moussa_second_a");
-            gc.add_cue (s);
+            gc.add_cue (new Sound (0, "moussa_second_a"));
             gc.add_cue(new Text(0, 1300, "What about the other guy."));
             gc.CloseUp (cs);
 
-            Sound s1 = new Sound (0, "moussa_second_b");
-            gc.add_cue (s1);
+            gc.add_cue (new Sound (0, "moussa_second_b"));
             gc.add_cue (new Text (0, 1500, "Milo Brand."));
             gc.CloseUp (cs);
 
-            Sound s2 = new Sound (0, "moussa_second_c");
-            gc.add_cue (s2);
+            gc.add_cue (new Sound (0, "moussa_second_c"));
             // The captions tile one clip at 1200 and 4300, ending at 6600.
             gc.add_cue(new Text(0, 1200, "Him! "));
             gc.add_cue (new Text (1200, 4300, "The famous DJ team mate of Dale Porter. ")); 
@@ -417,15 +404,11 @@ namespace SOLRETIA {
 
 
 
-            // The clip names run a, b, c, d, e even though the variables skip s3. Clip order
-            // follows the add order, not the variable names.
-            Sound s4 = new Sound (0, "moussa_second_d");
-            gc.add_cue (s4);
+            gc.add_cue (new Sound (0, "moussa_second_d"));
             gc.add_cue (new Text (0, 2300, "Your intel is very accurate."));
             gc.CloseUp (cs);
 
-            Sound s5 = new Sound (0, "moussa_second_e");
-            gc.add_cue (s5);
+            gc.add_cue (new Sound (0, "moussa_second_e"));
             gc.add_cue(new Text(0, 1600, "Yes it is.")); 
             gc.add_cue(new Text(1600, 3500, "Also I'd just like to repeat that")); 
             gc.add_cue (new Text (3500, 6100, "Reed Calder, he's a cool guy."));
@@ -676,13 +659,11 @@ namespace SOLRETIA {
             f.add_graphic_frames(2,65);
             cs.add_cue (f);
 
-            Sound s = new Sound (0, "moussa_what_do_a");
-            gc.add_cue (s);
+            gc.add_cue (new Sound (0, "moussa_what_do_a"));
             gc.add_cue(new Text(0, 1000, "What do?"));
             gc.CloseUp (cs);
 
-            Sound s1 = new Sound (0, "moussa_what_do_b");
-            gc.add_cue (s1);
+            gc.add_cue (new Sound (0, "moussa_what_do_b"));
             gc.add_cue(new Text(0, 800, "Easy.")); 
             // Four captions tile the clip: 0–800, 800–3400, 3400–5400, 5400–8000.
             gc.add_cue(new Text(800, 3400, "We'll send secret service over to their homes")); 
@@ -690,25 +671,21 @@ namespace SOLRETIA {
             gc.add_cue(new Text(5400, 8000, "Let's pencil it in for 8.00 PM tonight.")); 
             gc.CloseUp (cs);
 
-            Sound s2 = new Sound (0, "moussa_what_do_c");
-            gc.add_cue (s2);
+            gc.add_cue (new Sound (0, "moussa_what_do_c"));
             gc.add_cue (new Text (0, 1200, "No!"));
             gc.add_cue (new Text (1200, 3400, "That's not how this regime does things."));
             gc.CloseUp (cs);
 
-            Sound s3 = new Sound (0, "moussa_what_do_d");
-            gc.add_cue (s3);
+            gc.add_cue (new Sound (0, "moussa_what_do_d"));
             gc.add_cue(new Text(0, 3000, "Don't tell me you intend on running a democracy.")); 
             gc.CloseUp (cs);
 
-            Sound s4 = new Sound (0, "moussa_what_do_e");
-            gc.add_cue (s4);
+            gc.add_cue (new Sound (0, "moussa_what_do_e"));
             gc.add_cue (new Text (0, 1800, "Of course not! "));
             gc.add_cue (new Text (1800, 3600, "I just don't want to do it your way."));
             gc.CloseUp (cs);
 
-            Sound s5 = new Sound (0, "moussa_what_do_f");
-            gc.add_cue (s5);
+            gc.add_cue (new Sound (0, "moussa_what_do_f"));
             gc.add_cue (new Text (0, 1600, "It'll be easy. "));
             // Caption bounds 0, 1600, 4100, 7800, 9600 chain end-to-start across one clip.
             gc.add_cue(new Text(1600, 4100, "If your unhappy about having their blood on your hands.")); 
@@ -716,20 +693,17 @@ namespace SOLRETIA {
             gc.add_cue(new Text(7800, 9600, "You wont be accountable.")); 
             gc.CloseUp (cs);
 
-            Sound s6 = new Sound (0, "moussa_what_do_g");
-            gc.add_cue (s6);
+            gc.add_cue (new Sound (0, "moussa_what_do_g"));
             gc.add_cue(new Text(0, 1000, "Anything!")); 
             gc.CloseUp (cs);
 
-            Sound s7 = new Sound (0, "moussa_what_do_h");
-            gc.add_cue (s7);
+            gc.add_cue (new Sound (0, "moussa_what_do_h"));
             gc.add_cue(new Text(0, 900, "[Sigh]")); 
             gc.add_cue(new Text(900, 4500, "So you're just going to let them take power from you?")); 
             gc.CloseUp (cs);
 
 
-            Sound s8 = new Sound (0, "moussa_what_do_i");
-            gc.add_cue (s8);
+            gc.add_cue (new Sound (0, "moussa_what_do_i"));
             gc.add_cue(new Text(0, 2100, "We can crush them some other way.")); 
             gc.CloseUp (cs);
 

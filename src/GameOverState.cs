@@ -79,9 +79,7 @@ namespace SOLRETIA
         {
             // This is null when the box is dismissed without a choice. Only 0, the "Yes" entry in
             // msgbox_options, exits.
-            int? result_ = Guide.EndShowMessageBox(result);
-
-            if (result_ == 0)//User pressed yes
+            if (Guide.EndShowMessageBox(result) == 0)//User pressed yes
             {
                 game1.Exit();
             }

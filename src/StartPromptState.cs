@@ -43,9 +43,7 @@ namespace SOLRETIA
             // index wins.
             for (PlayerIndex p = PlayerIndex.One; p <= PlayerIndex.Four; p++)
             {
-                GamePadState state = GamePad.GetState(p);
-                GamePadButtons buttons = state.Buttons;
-                if (buttons.Start == ButtonState.Pressed)
+                if (GamePad.GetState(p).Buttons.Start == ButtonState.Pressed)
                 {
                     Controls.controlling_player = p;
                     Game1.current_state = Game1.lang_warn_state;
